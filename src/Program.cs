@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using LottoLibraryDL;
 using MSUtilities;
-using MSUtilities.Utilities;
 using MillionDayDL;
 using SuperEnalottoWinner_DL;
 
