@@ -211,10 +211,9 @@ namespace Incrociando
             _estrazioni.Clear();
             for (int j = 0; j < list.Count; j++)
             {
-                // After sorting, Idx follows date order while the key stays the line's original
-                // read order; when the file was already sorted, the two are the same.
+                // After sorting, both Idx and the key follow date order.
                 list[j].Value.Idx = j;
-                _estrazioni.Add(list[j].Key, list[j].Value);
+                _estrazioni.Add(j, list[j].Value);
             }
 
             // Ora che ho caricate tutte le estrazioni devo impostare le variabili

@@ -299,8 +299,7 @@ namespace Incrociando {
 			Statistiche10ELottoSerale motore10ELS = new Statistiche10ELottoSerale();
 			List<StatisticaNumero10ELottoSerale> stat = motore10ELS.Calcola(Statiche.archivioEstrazioni10ELotto,indxDal,indxAl);
 			foreach(StatisticaNumero10ELottoSerale t in stat) {
-				// Convert.ToInt16 throws OverflowException for a frequency above 32767.
-				frequenze.Add(t.Numero,Convert.ToInt16(t.Frequenza));
+				frequenze.Add(t.Numero,t.Uscite);
 				ritardiAttuali.Add(t.Numero,t.RitardoAttuale);
 				}
 			}

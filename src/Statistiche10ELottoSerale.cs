@@ -25,7 +25,7 @@ namespace Incrociando
             // Per ogni estrazione dell'intervallo inizio - fine
             for (int k = prima; k <= ultima; k++)
             {
-                Estrazione10ELotto e = archivio.GetEstrazioneDiIndice(k);
+                Estrazione10ELotto e = archivio.Estrazione(k);
 
                 // aumento tutti i ritardi
                 for (int i = 1; i <= 90; i++)
