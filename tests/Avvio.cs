@@ -25,7 +25,7 @@ namespace Incrociando.Tests
             return data + ";" + string.Join(";", Enumerable.Range(0, quanti).Select(j => j < numeri.Length ? numeri[j] : 30 + j));
         }
 
-        public static string CartellaArchivi(Dictionary<string, string[]> archivi)
+        public static void CartellaArchivi(Dictionary<string, string[]> archivi)
         {
             string dati = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(Path.Combine(dati, "Incrociando"));
@@ -33,7 +33,6 @@ namespace Incrociando.Tests
                 File.WriteAllLines(Path.Combine(dati, "Incrociando", a.Key), a.Value);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dati);
             typeof(Program).GetMethod("Startup", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            return dati;
         }
 
         public static T Campo<T>(object oggetto, string nome)

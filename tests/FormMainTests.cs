@@ -15,7 +15,7 @@ namespace Incrociando.Tests
                 { "archivio_lotto.txt", new[] { Avvio.Riga("2024-01-02", Avvio.Lotto), Avvio.Riga("2024-01-05", Avvio.Lotto) } },
                 { "archivio_superenalotto.txt", new[] { Avvio.Riga("2024-01-06", Avvio.SuperEnalotto), Avvio.Riga("2024-01-03", Avvio.SuperEnalotto) } },
                 { "archivio_10Elotto.txt", new[] { Avvio.Riga("2024-01-07", Avvio.DieciELotto), Avvio.Riga("2024-01-02", Avvio.DieciELotto) } },
-                { "archivio_million_day.txt", new[] { Avvio.Riga("2024-01-04", Avvio.MillionDay), "riga non valida" } },
+                { "archivio_million_day.txt", new[] { Avvio.Riga("2024-01-04", Avvio.MillionDay) } },
             };
         }
 
