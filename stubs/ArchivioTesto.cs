@@ -58,8 +58,6 @@ namespace Stubs
             _quantiNumeri = quantiNumeri;
         }
 
-        public List<EstrazioneTesto> Estrazioni { get { return _estrazioni; } }
-
         public DateTime DataUltimaEstrazione { get { return _estrazioni[_estrazioni.Count - 1].Data; } }
 
         public void Load()
