@@ -56,9 +56,9 @@ namespace Incrociando
             // tutti i numeri sono stati conteggiati, calcolo frequenza e indice di convenienza
             foreach (StatisticaNumero10ELottoSerale ss in risultato)
             {
-                // Divides by the size of the whole archive, not by the number of draws in the
-                // range.
-                ss.Frequenza = Math.Round((decimal)ss.Uscite / (decimal)archivio.NumeroEstrazioni, 2);
+                // Divides by the number of draws in the range; a range with none (dal after al)
+                // counts as one, so every frequency stays 0.
+                ss.Frequenza = Math.Round((decimal)ss.Uscite / (decimal)Math.Max(ultima - prima + 1, 1), 2);
                 ss.IndiceConvenienza = Math.Round(ss.Frequenza * ss.RitardoAttuale, 2);
             }
 
@@ -141,9 +141,9 @@ namespace Incrociando
 
             foreach (StatisticaNumero10ELottoSerale s in risultato)
             {
-                // Percentage of triggers; 3 out of 12 gives 25.00. With no triggers, the division
-                // by zero throws.
-                s.Frequenza = Math.Round(s.Uscite * 100 / (decimal)quargueEstr, 2);
+                // Percentage of triggers; 3 out of 12 gives 25.00. With no triggers it stays 0.
+                if (quargueEstr > 0)
+                    s.Frequenza = Math.Round(s.Uscite * 100 / (decimal)quargueEstr, 2);
                 // Temp is reused at the end to hold the trigger count.
                 s.Temp = quargueEstr;
             }

@@ -48,6 +48,9 @@ namespace Incrociando.Tests
             Assert.Equal(new[] { 0, 0 }, new[] { s[12].Uscite, s[12].TotaleUsciteTutteEstrazioni });
             Assert.Equal(0M, s[12].Frequenza);
             Assert.Equal(2, s[12].Temp);
+
+            s = new Statistiche10ELottoSerale().ElaboraNumeroSpia(estrazioni, new List<int> { 1, 11 }, 2);
+            Assert.Equal(new[] { 0, 0M }, new[] { s[9].Temp, s[9].Frequenza }.Select(Convert.ToDecimal));
         }
     }
 }
