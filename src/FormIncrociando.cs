@@ -245,8 +245,8 @@ namespace Incrociando {
 				n2.Elementi.Add(l1[3]);
 				n2.Elementi.Add(l1[4]);
 				n2.Elementi.Add(l1[5]);
+				n2.Elementi.Add(l2[2]);
 				n2.Elementi.Add(l2[3]);
-				n2.Elementi.Add(l2[4]);
 				labelPropostaMillionDay.Text = n1.Key + Environment.NewLine + n2.Key + " per 6 estrazioni";
 				}
 			}
