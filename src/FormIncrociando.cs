@@ -103,34 +103,34 @@ namespace Incrociando {
 
 		void Elabora() {
 			Dictionary<int,int> frequenze = new Dictionary<int,int>();
-			Dictionary<int,int> ritardiAttutuali = new Dictionary<int,int>();
+			Dictionary<int,int> ritardiAttuali = new Dictionary<int,int>();
 			Dictionary<int,int> frequenzeLotto = new Dictionary<int,int>();
-			Dictionary<int,int> ritardiAttuatiliLotto = new Dictionary<int,int>();
+			Dictionary<int,int> ritardiAttualiLotto = new Dictionary<int,int>();
 			Dictionary<int,int> frequenzeSE = new Dictionary<int,int>();
-			Dictionary<int,int> ritardiAttuatiliSE = new Dictionary<int,int>();
+			Dictionary<int,int> ritardiAttualiSE = new Dictionary<int,int>();
 			Dictionary<int,int> frequenze10ELS = new Dictionary<int,int>();
-			Dictionary<int,int> ritardiAttuatili10ELS = new Dictionary<int,int>();
+			Dictionary<int,int> ritardiAttuali10ELS = new Dictionary<int,int>();
 			Dictionary<int,int> frequenzeMD = new Dictionary<int,int>();
-			Dictionary<int,int> ritardiAttuatiliMD = new Dictionary<int,int>();
+			Dictionary<int,int> ritardiAttualiMD = new Dictionary<int,int>();
 
-			CalcolaStatisticheLotto(frequenzeLotto,ritardiAttuatiliLotto);
-			CalcolaStatisticheSuperEnalotto(frequenzeSE,ritardiAttuatiliSE);
-			CalcolaStatistiche10ELottoSerale(frequenze10ELS,ritardiAttuatili10ELS);
-			CalcolaStatisticheMillionDay(frequenzeMD,ritardiAttuatiliMD);
+			CalcolaStatisticheLotto(frequenzeLotto,ritardiAttualiLotto);
+			CalcolaStatisticheSuperEnalotto(frequenzeSE,ritardiAttualiSE);
+			CalcolaStatistiche10ELottoSerale(frequenze10ELS,ritardiAttuali10ELS);
+			CalcolaStatisticheMillionDay(frequenzeMD,ritardiAttualiMD);
 
 			// All four games' statistics are computed whatever the game check boxes say; the boxes
 			// only decide which proposals are shown. Numbers 1 to 90 are read from the Lotto,
 			// SuperEnalotto and 10 e Lotto dictionaries without a key check, so each must hold
 			// every number in that range or this throws; MillionDay numbers are optional.
-			const int NumGiorniStatistica = 90;
-			for(int n = 1;n <= NumGiorniStatistica;n++) {
+			const int NumeriStatistica = 90;
+			for(int n = 1;n <= NumeriStatistica;n++) {
 				// The combined delay is the smallest across games, so a number counts as recent if
 				// any game drew it recently: delays 12, 3 and 7 give 3.
-				int rit = Math.Min(ritardiAttuatiliLotto[n],ritardiAttuatiliSE[n]);
-				rit = Math.Min(rit,ritardiAttuatili10ELS[n]);
-				if(ritardiAttuatiliMD.ContainsKey(n))
-					rit = Math.Min(rit,ritardiAttuatiliMD[n]);
-				ritardiAttutuali.Add(n,rit);
+				int rit = Math.Min(ritardiAttualiLotto[n],ritardiAttualiSE[n]);
+				rit = Math.Min(rit,ritardiAttuali10ELS[n]);
+				if(ritardiAttualiMD.ContainsKey(n))
+					rit = Math.Min(rit,ritardiAttualiMD[n]);
+				ritardiAttuali.Add(n,rit);
 				// The combined frequency is the sum across games: 4 + 2 + 5 gives 11.
 				frequenze[n] = frequenzeLotto[n] +  frequenzeSE[n] +  frequenze10ELS[n];
 				if(frequenzeMD.ContainsKey(n))
@@ -141,11 +141,11 @@ namespace Incrociando {
 			// and applied once at the end.
 			listViewStat.ListViewItemSorter = null;
 			listViewStat.BeginUpdate();
-			for(int n = 1;n <= NumGiorniStatistica;n++) {
+			for(int n = 1;n <= NumeriStatistica;n++) {
 				ListViewItem item = new ListViewItem();
 				item.Text = n.ToString();
 				item.SubItems.Add(frequenze[n].ToString());
-				item.SubItems.Add(ritardiAttutuali[n].ToString());
+				item.SubItems.Add(ritardiAttuali[n].ToString());
 				listViewStat.Items.Add(item);
 				}
 			listViewStat.ListViewItemSorter = _sorterStatistica;
@@ -159,7 +159,7 @@ namespace Incrociando {
 					return -pair1.Value.CompareTo(pair2.Value);
 					}
 				);
-			var kvalRitardi = ritardiAttutuali.ToList();
+			var kvalRitardi = ritardiAttuali.ToList();
 			kvalRitardi.Sort(
 				delegate(KeyValuePair<int,int> pair1,KeyValuePair<int,int> pair2) {
 					return -pair1.Value.CompareTo(pair2.Value);
