@@ -279,8 +279,6 @@ namespace Incrociando {
 			SuperEnalottoWinner_DL.MotoreCalcolo engine = new SuperEnalottoWinner_DL.MotoreCalcolo(Statiche.archivioSuperEnalotto);
 			int indxDal = Statiche.archivioSuperEnalotto.OttieniIndiceEstrazioneVicino(dateTimePickerDal.Value);
 			int indxAl = Statiche.archivioSuperEnalotto.OttieniIndiceEstrazioneVicino(dateTimePickerAl.Value);
-			List<Ruota> ruote = new List<Ruota>();
-			ruote.Add(new Ruota(comboBoxRuota.SelectedIndex));
 			engine.CalcolaRitardiFrequenze(indxDal,indxAl);
 			Dictionary<int,SuperEnalottoWinner_DL.Statistica> statistica = engine.StatisticaNumeri;
 			foreach(int k in statistica.Keys) {
