@@ -74,7 +74,7 @@ namespace Incrociando
                                                                             List<int> numeri,
                                                                             int estrazioniFinestra)
         {
-            int quargueEstr = 0;
+            int usciteCombinazione = 0;
             List<StatisticaNumero10ELottoSerale> risultato = new List<StatisticaNumero10ELottoSerale>();
 
             for (int i = 1; i <= 90; i++)
@@ -109,7 +109,7 @@ namespace Incrociando
 
                 if (tutti == true)
                 {
-                    quargueEstr += 1;
+                    usciteCombinazione += 1;
                     int z = 0;
 
                     // The window is cut off at the end of the list, so triggers near the end look
@@ -142,10 +142,10 @@ namespace Incrociando
             foreach (StatisticaNumero10ELottoSerale s in risultato)
             {
                 // Percentage of triggers; 3 out of 12 gives 25.00. With no triggers it stays 0.
-                if (quargueEstr > 0)
-                    s.Frequenza = Math.Round(s.Uscite * 100 / (decimal)quargueEstr, 2);
+                if (usciteCombinazione > 0)
+                    s.Frequenza = Math.Round(s.Uscite * 100 / (decimal)usciteCombinazione, 2);
                 // Temp is reused at the end to hold the trigger count.
-                s.Temp = quargueEstr;
+                s.Temp = usciteCombinazione;
             }
 
             return risultato;
