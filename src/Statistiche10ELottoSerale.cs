@@ -58,7 +58,7 @@ namespace Incrociando
             {
                 // Divides by the number of draws in the range; a range with none (dal after al)
                 // counts as one, so every frequency stays 0.
-                ss.Frequenza = Math.Round((decimal)ss.Uscite / (decimal)Math.Max(ultima - prima + 1, 1), 2);
+                ss.Frequenza = Math.Round((decimal)ss.Uscite / Math.Max(ultima - prima + 1, 1), 2);
                 ss.IndiceConvenienza = Math.Round(ss.Frequenza * ss.RitardoAttuale, 2);
             }
 
