@@ -223,11 +223,11 @@ namespace Incrociando
             Estrazione10ELotto lastEstr = null;
             foreach (Estrazione10ELotto m in _estrazioni.Values)
             {
-                string ttemp = m.Data.Month.ToString("00");
+                string meseEstrazione = m.Data.Month.ToString("00");
                 // Only the month number is compared, not the year, so January of one year
                 // following January of the previous year with no draws between would continue the
                 // same count.
-                if (ttemp.Equals(monthString))
+                if (meseEstrazione.Equals(monthString))
                 {
                     // fa ancora parte del mese
                     progrMese++;
@@ -235,7 +235,7 @@ namespace Incrociando
                 else
                 {
                     progrMese = 1;
-                    monthString = ttemp;
+                    monthString = meseEstrazione;
                     // A month change marks the previous draw as the last of its month.
                     if (lastEstr != null)
                         lastEstr.UltimaDelMese = true;
