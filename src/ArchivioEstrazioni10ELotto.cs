@@ -130,7 +130,6 @@ namespace Incrociando
 
         public Estrazione10ELotto GetEstrazioneDel(DateTime data)
         {
-            Estrazione10ELotto e = null;
             foreach (Estrazione10ELotto m in _estrazioni.Values)
             {
                 if (m.Data.Equals(data))
@@ -165,7 +164,7 @@ namespace Incrociando
                 try
                 {
                     // Expected format: date;n1;...;n20. Fields after the twentieth are ignored.
-                    string[] campi = s.Split(Convert.ToChar(";"));
+                    string[] campi = s.Split(';');
                     estr = new Estrazione10ELotto();
                     estr.Data = Convert.ToDateTime(campi[0]);
                     estr.Numeri = new List<int>();
