@@ -17,7 +17,7 @@ namespace Incrociando {
 
 		void CaricaArchivi() {
 			string mancanti = "";
-			foreach(string f in new string[] { Statiche.DBFileNameLotto,Statiche.DBFileNameSuperEnalotto,Statiche.DBFileNameSuper10Lotto,Statiche.DBFileNameMillionDay }) {
+			foreach(string f in new string[] { Statiche.DBFileNameLotto,Statiche.DBFileNameSuperEnalotto,Statiche.DBFileName10ELotto,Statiche.DBFileNameMillionDay }) {
 				if(!File.Exists(f)) mancanti += " " + f;
 				}
 			if(mancanti != "") {

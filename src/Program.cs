@@ -39,13 +39,13 @@ namespace Incrociando
             // separate from the executable folder.
             Statiche.DBFileNameLotto = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Incrociando\\archivio_lotto.txt";
             Statiche.DBFileNameSuperEnalotto = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Incrociando\\archivio_superenalotto.txt";
-            Statiche.DBFileNameSuper10Lotto = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Incrociando\\archivio_10Elotto.txt";
+            Statiche.DBFileName10ELotto = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Incrociando\\archivio_10Elotto.txt";
             Statiche.DBFileNameMillionDay = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Incrociando\\archivio_million_day.txt";
             // Each archive is built from the path set just above, so the path assignments must
             // stay before these constructors.
             Statiche.archivioLotto = new LottoLibraryDL.ArchivioEstrazioni(Statiche.DBFileNameLotto, true);
             Statiche.archivioSuperEnalotto = new SuperEnalottoWinner_DL.ArchivioEstrazioni(Statiche.DBFileNameSuperEnalotto);
-            Statiche.archivioEstrazioni10ELotto = new ArchivioEstrazioni10ELotto(Statiche.DBFileNameSuper10Lotto);
+            Statiche.archivioEstrazioni10ELotto = new ArchivioEstrazioni10ELotto(Statiche.DBFileName10ELotto);
             Statiche.archivioMillionDay = new MillionDayDL.ArchivioEstrazioni(Statiche.DBFileNameMillionDay);
             
             // LicensePath is the same folder as the archives, with no trailing separator, unlike
@@ -78,7 +78,7 @@ namespace Incrociando
     {
         public static string DBFileNameLotto = "";
         public static string DBFileNameSuperEnalotto = "";
-        public static string DBFileNameSuper10Lotto = "";
+        public static string DBFileName10ELotto = "";
         public static string DBFileNameMillionDay = "";
         public static DateTime maxDateLotto;
         public static DateTime maxDateSuperEnalotto;
