@@ -11,8 +11,6 @@ namespace Incrociando
 {
     static class Program
     {
-        public static object MSUtilities { get; private set; }
-
         /// <summary>
         /// Punto di ingresso principale dell'applicazione.
         /// </summary>
